@@ -18,40 +18,39 @@ namespace Faye
         }
 
         /// <summary>
-        /// Encodes the int's 32 bits as an unsigned number in base sp, so negative values come out
+        /// Encodes the int's 32 bits as an unsigned number in base radix, so negative values come out
         /// large: IntToN(-1, 16) gives "ffffffff".
         /// </summary>
-        public static string IntToN(int a, int sp)
+        public static string IntToN(int value, int radix)
         {
-            return ByteToN(BitConverter.GetBytes(a), sp);
+            return ByteToN(BitConverter.GetBytes(value), radix);
         }
 
-        static private string ByteToN(byte[] b, int sp)
+        static private string ByteToN(byte[] bytes, int radix)
         {
             // GetBytes and ToUInt32 use the same byte order, so the bit pattern is kept and the
             // value is always non-negative.
-            long a = BitConverter.ToUInt32(b, 0);
-            long e = a;
-            var f = getChar(sp);
-            var g = string.Empty;
-            var h = 0L;
+            long rest = BitConverter.ToUInt32(bytes, 0);
+            var digits = getChar(radix);
+            var text = string.Empty;
+            var remainder = 0L;
 
             // Builds digits from least significant upward, e.g. 255 in base 16: remainder 15 gives
             // "f", then 15 < 16 adds "f", giving "ff". Zero gives "0".
             while (true)
             {
-                if (e < sp)
+                if (rest < radix)
                 {
-                    g = f[e] + g;
+                    text = digits[rest] + text;
                     break;
                 }
 
-                h = e % sp;
-                e /= sp;
+                remainder = rest % radix;
+                rest /= radix;
 
-                g = f[h] + g;
+                text = digits[remainder] + text;
             }
-            return g;
+            return text;
         }
 
         /// <summary>
@@ -59,21 +58,21 @@ namespace Faye
         /// </summary>
         private static char[] getChar(int count)
         {
-            var a = new char[count];
+            var digits = new char[count];
 
-            for (var b = 0; (b < 10) && b < count; b++)
+            for (var i = 0; i < 10 && i < count; i++)
             {
-                a[b] = (char)((ushort)'0' + b);
+                digits[i] = (char)('0' + i);
             }
 
             if (count > 10)
             {
-                for (int e = 0; e < count - 10; e++)
+                for (int i = 0; i < count - 10; i++)
                 {
-                    a[e + 10] = (char)((ushort)'a' + e);
+                    digits[i + 10] = (char)('a' + i);
                 }
             }
-            return a;
+            return digits;
         }
     }
 }
