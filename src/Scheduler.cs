@@ -42,16 +42,14 @@ namespace Faye
         /// </summary>
         public bool IsDeliverable()
         {
-            var attempt = _attempts;
-            if (attempt != -1 && _localAttempts >= attempt)
+            if (_attempts != -1 && _localAttempts >= _attempts)
             {
                 return false;
             }
 
-            var deadline = _deadline;
             // Local time, so the deadline must also be local to compare correctly.
             var now = DateTime.Now;
-            if (deadline != new DateTime() && now > deadline)
+            if (_deadline != new DateTime() && now > _deadline)
             {
                 return false;
             }
@@ -72,7 +70,7 @@ namespace Faye
         {
         }
 
-	    public void Abort()
+        public void Abort()
         {
         }
     }
