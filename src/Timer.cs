@@ -14,9 +14,9 @@ namespace Faye
         /// <summary>
         /// Converts to seconds, e.g. 500 ms becomes 0.5 s.
         /// </summary>
-        public static IDisposable FromMilliseconds(float milliseoconds, Action callback)
+        public static IDisposable FromMilliseconds(float milliseconds, Action callback)
         {
-            return FromSeconds(milliseoconds / 1000, callback);
+            return FromSeconds(milliseconds / 1000, callback);
         }
 
         /// <summary>
